@@ -1,0 +1,25 @@
+// Stand-in for the Google Mobile Ads plug-in: banners go to the console.
+namespace GoogleMobileAds.Api;
+
+enum AdSize
+{
+    SmartBanner
+}
+
+enum AdPosition
+{
+    Top
+}
+
+class AdRequest
+{
+    public class Builder
+    {
+        public AdRequest Build() => new();
+    }
+}
+
+class BannerView(string adUnitId, AdSize adSize, AdPosition position)
+{
+    public void LoadAd(AdRequest request) => System.Console.WriteLine($"banner {adUnitId} {adSize} {position}");
+}
