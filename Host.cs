@@ -52,7 +52,7 @@ public static class Host
     }
 
     public static string State() => $"{game.ResultImage1.sprite.name} {game.ResultImage2.sprite.name} {game.ResultImage3.sprite.name} {game.ResultImage4.sprite.name}"
-            + $" lid {game.btnNap.gameObject.activeSelf} close {game.btnClose.gameObject.activeSelf} shakes {game.aniShake.triggers.Count}";
+        + $" lid {game.btnNap.gameObject.activeSelf} close {game.btnClose.gameObject.activeSelf} shakes {game.aniShake.triggers.Count}";
 
     static void Call(object script, string method) => script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(script, null);
 }

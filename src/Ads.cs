@@ -27,4 +27,9 @@ public class Ads : MonoBehaviour
         // Load the banner with the request
         bannerView.LoadAd(request);
     }
+
+    private void OnDestroy()
+    {
+        bannerView.Destroy();
+    }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Google Mobile Ads plug-in: banners go to the console.
+// Stand-in for the Google Mobile Ads plug-in.
 namespace GoogleMobileAds.Api;
 
 enum AdSize
@@ -22,4 +22,5 @@ class AdRequest
 class BannerView(string adUnitId, AdSize adSize, AdPosition position)
 {
     public void LoadAd(AdRequest request) => System.Console.WriteLine($"banner {adUnitId} {adSize} {position}");
+    public void Destroy() { }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, on a real clock.
+// Stand-in for the Unity engine.
 using System.Collections;
 using System.Collections.Generic;
 using System.Threading.Tasks;

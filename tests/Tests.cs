@@ -1,4 +1,4 @@
-// Tests of the jobs; one class: the engine's state is static.
+// Tests of the jobs.
 using System;
 using System.Threading;
 using UnityEngine;
